@@ -24,11 +24,11 @@ namespace KalenderTradisional
         {
             this.InitializeComponent();
 
-            gan = "B, C, D, E & F Gengxin Jen-kuei";
-            zhi = "Zichou Mao Yin Chen Si Wu shen Xu Hai";
+            gan = "甲乙丙丁戊己庚辛壬癸";
+            zhi = "子丑寅卯辰巳午未申酉戌亥";
 
             // 生肖:鼠牛虎兔龙蛇马羊猴鸡狗猪
-            animals = "Rat Ox Tiger Rabbit dragon snake horse sheep monkey Jigou pig";
+            animals = "鼠牛虎兔龙蛇马羊猴鸡狗猪";
 
             // 设置与文化相关的信息
             Application.CurrentCulture = CultureInfo.GetCultureInfo("zh-CN");
@@ -87,6 +87,8 @@ namespace KalenderTradisional
 
             if (lunarLeapMonth > 0 && curMonth >= lunarLeapMonth)
                 curMonth--;
+
+            this.txtLunar.Text = string.Format("{0}{1}{2}年 {3}月{4}日", gan[(curYear - 4) % 10], zhi[(curYear - 4) % 12], animals[(curYear - 4) % 12], curMonth, curDay);
         }
         // Clean up any resources being used.
         protected override void Dispose(bool disposing)
