@@ -59,21 +59,6 @@ namespace KalenderTradisional
 
         }
 
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
         private void lunarPicker_ValueChanged(object sender, EventArgs e)
         {
             DateTime curDate = this.lunarPicker.Value;
